@@ -4,6 +4,7 @@ using System.Collections;
 using System.Drawing;
 using iTextSharp.text;
 using TagLib;
+using File = System.IO.File;
 using System.Windows.Forms;
 using System.Threading;
 using iTextSharp.text.pdf;
@@ -178,6 +179,7 @@ namespace MusicCollectionPDF
                 if (bSquareAlreadyStored)
                 {
                     bSquareAlreadyStored = true;
+                    oldSquare.bMultiArtists |= square.sArtist != oldSquare.sArtist;
                     //if image exists in same dir as music, add it
                     if (File.Exists(square.rootFolder + @"\folder.jpg"))
                         square.sImagePath = square.rootFolder + @"\folder.jpg";
@@ -236,7 +238,7 @@ namespace MusicCollectionPDF
         private void makeReport(ArrayList albums, string reportPath)
         {
             // Letter page with 18pt (quarter-inch) margins on every side.
-            Document squareReport = new Document(PageSize.LETTER, 18f, 18f, 18f, 18f);
+            Document squareReport = new Document(PageSize.Letter, 18f, 18f, 18f, 18f);
             try
             {
                 // FileMode.Create overwrites an existing report.
