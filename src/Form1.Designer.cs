@@ -191,6 +191,7 @@ namespace MusicCollectionPDF
             this.Icon = global::MusicCollectionPDF.Properties.Resources.Icon;
             this.MaximizeBox = false;
             this.Name = "Form1";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Music Collection PDF";
             this.ResumeLayout(false);
             this.PerformLayout();

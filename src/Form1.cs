@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -41,6 +42,10 @@ namespace MusicCollectionPDF
         private void chkRecommend_CheckedChanged(object sender, EventArgs e)
         {
             Settings.Default.giveRecs = chkRecommend.Checked;
+            // Mono's settings provider saves a setting that still has its default as empty, so
+            // each one is given its own value first.
+            foreach (SettingsProperty property in Settings.Default.Properties)
+                Settings.Default[property.Name] = Settings.Default[property.Name];
             Settings.Default.Save();
         }
 

@@ -41,6 +41,17 @@ namespace MusicCollectionPDF.Tests
         }
 
         [Fact]
+        public void TheCheckBoxIsKeptForTheNextStart()
+        {
+            Form1 form = new Form1();
+            form.chkRecommend.Checked = true;
+            form.chkRecommend.Checked = false;
+            Settings.Default.Reload();
+            Assert.False(Settings.Default.giveRecs);
+            Assert.EndsWith("report.pdf", new Form1().txtReport.Text);
+        }
+
+        [Fact]
         public void NothingIsAskedWhenTurnedOffAndAnUnknownArtistGivesNothing()
         {
             string dir = Library.NewFolder();
