@@ -41,6 +41,9 @@ namespace MusicCollectionPDF
 
         private void chkRecommend_CheckedChanged(object sender, EventArgs e)
         {
+            // The constructor shows the stored choice; only a change is saved.
+            if (Settings.Default.giveRecs == chkRecommend.Checked)
+                return;
             Settings.Default.giveRecs = chkRecommend.Checked;
             // Mono's settings provider saves a setting that still has its default as empty, so
             // each one is given its own value first.

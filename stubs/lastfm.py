@@ -8,7 +8,6 @@ server serves itself. The program reaches it through http_proxy, so a request li
 service's full address.
 """
 import os
-import sys
 import urllib.parse
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from xml.sax.saxutils import escape, quoteattr
