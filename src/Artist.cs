@@ -66,7 +66,7 @@ namespace MusicCollectionPDF
 
                 Console.WriteLine("Finding Recommended for: "+aname);
 
-                string requestURI = "http://ws.audioscrobbler.com/2.0/?method=artist.getsimilar&artist=" + aname + "&limit=10&api_key=YOUR_LASTFM_API_KEY";
+                string requestURI = "http://ws.audioscrobbler.com/2.0/?method=artist.getsimilar&artist=" + Uri.EscapeDataString(aname) + "&limit=10&api_key=YOUR_LASTFM_API_KEY";
                                                  
                 try
                 {

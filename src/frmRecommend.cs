@@ -201,8 +201,9 @@ namespace MusicCollectionPDF
                 // Starting a URL opens it with the default browser.
                 Process.Start(link.Name);
             }
-            catch (WebException ex)
+            catch (System.ComponentModel.Win32Exception ex)
             {
+                // No program could open the URL; the dialog stays open.
                 Console.WriteLine(ex.Message);
             }
         }

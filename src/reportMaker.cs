@@ -23,8 +23,8 @@ namespace MusicCollectionPDF
         ArrayList existingArtists = new ArrayList();
 
         /// <summary>
-        /// Returns the Artist list with hit counts. Throws on an unrecognised sort or an empty
-        /// group. No PDF is written when no album was found.
+        /// Returns the Artist list with hit counts. Throws on an unrecognised sort, an empty
+        /// group or a PDF that can't be written. No PDF is written when no album was found.
         /// </summary>
         public ArrayList makeReport(string sDir, string sSort, string sGroup, string sTitleOfReport, string reportPath)
         {
@@ -104,7 +104,7 @@ namespace MusicCollectionPDF
             TagLib.File tagFile = null;
             string sArtist = "", sGenre = "";
 
-            if (file.Extension == ".mp3")
+            if (file.Extension.ToLower() == ".mp3")
             {
                 // Corrupt or unsupported MP3s are logged and skipped before any artist is counted.
                 try
@@ -127,9 +127,25 @@ namespace MusicCollectionPDF
                 sGenre = arrayToString(tagFile.Tag.Genres);
 
             }
-            if (file.Extension == ".flac")
+            if (file.Extension.ToLower() == ".flac")
             {
-                tagFile = TagLib.File.Create(file.FullName);
+                // Corrupt or unsupported FLACs are skipped the same way.
+                try
+                {
+                    tagFile = TagLib.File.Create(file.FullName);
+                }
+                catch (CorruptFileException cfx)
+                {
+                    Console.Write("CorruptFileException: " + cfx.Message);
+                }
+                catch (UnsupportedFormatException ufx)
+                {
+                    Console.Write("UnsupportedFormatException: " + ufx.Message);
+                }
+
+                if (tagFile == null)
+                    return;
+
                 sArtist = arrayToString(tagFile.Tag.Performers);
                 sGenre = arrayToString(tagFile.Tag.Genres);
             }
@@ -214,7 +230,7 @@ namespace MusicCollectionPDF
             FileInfo[] fileList = dir.GetFiles();
             foreach (FileInfo curFile in fileList)
             {
-                if (curFile.Extension == ".mp3" || curFile.Extension == ".flac")
+                if (curFile.Extension.ToLower() == ".mp3" || curFile.Extension.ToLower() == ".flac")
                 {
                     squareList.Add(curFile);
                 }
@@ -239,10 +255,11 @@ namespace MusicCollectionPDF
         {
             // Letter page with 18pt (quarter-inch) margins on every side.
             Document squareReport = new Document(PageSize.Letter, 18f, 18f, 18f, 18f);
+            FileStream fs = null;
             try
             {
                 // FileMode.Create overwrites an existing report.
-                FileStream fs = new FileStream(reportPath, FileMode.Create);
+                fs = new FileStream(reportPath, FileMode.Create);
                 PdfWriter writer = PdfWriter.GetInstance(squareReport, fs);
                 squareReport.Open();
 
@@ -289,8 +306,16 @@ namespace MusicCollectionPDF
             catch (Exception e)
             {
                 Console.WriteLine("Exception: " + e.Message);
+                // The caller shows the error; the document still closes with the albums written so far.
+                throw;
             }
-            squareReport.Close();
+            finally
+            {
+                squareReport.Close();
+                // Closing the document leaves its file open, so the file is released here.
+                if (fs != null)
+                    fs.Close();
+            }
         }
         private PdfPTable makeChildTable(Album a)
         {

@@ -28,7 +28,7 @@ namespace MusicCollectionPDF.Tests
         {
             string path = Path.Combine(dir, file);
             Directory.CreateDirectory(Path.GetDirectoryName(path));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "silent" + Path.GetExtension(file)), path);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "silent" + Path.GetExtension(file).ToLower()), path);
             TagLib.File tags = TagLib.File.Create(path);
             tags.Tag.Performers = new[] { artist };
             tags.Tag.Album = album;

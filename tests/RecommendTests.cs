@@ -1,5 +1,7 @@
+using System;
 using System.Collections;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using MusicCollectionPDF.Properties;
 using Xunit;
@@ -36,7 +38,10 @@ namespace MusicCollectionPDF.Tests
                 Panel[] panels = dialog.Controls[0].Controls.Cast<Panel>().ToArray();
                 Assert.Equal(8, panels.Length);
                 Assert.Equal("Ólafur Ensemble", panels[4].Controls.Find("Artist", false)[0].Text);
-                Assert.EndsWith("&term=%c3%93lafur+Ensemble", panels[4].Controls.OfType<LinkLabel>().Single().Name);
+                LinkLabel link = panels[4].Controls.OfType<LinkLabel>().Single();
+                Assert.EndsWith("&term=%c3%93lafur+Ensemble", link.Name);
+                // No browser can be started here; the click must not take the dialog down.
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { EventArgs.Empty });
             }
         }
 

@@ -17,7 +17,7 @@ namespace MusicCollectionPDF.Tests
             string dir = Library.NewFolder();
             Library.Track(dir, "First Light/01.mp3", "Zeta Band", "First Light", 2, "Second Song");
             Library.Track(dir, "First Light/02.flac", "Zeta Band", "First Light", 1, "First Song");
-            Library.Track(dir, "Open Road/01.mp3", "Harbor Lights", "Open Road", 1, "Road Song", 1999, "Folk");
+            Library.Track(dir, "Open Road/01.MP3", "Harbor Lights", "Open Road", 1, "Road Song", 1999, "Folk");
             using (Bitmap cover = new Bitmap(40, 40))
                 cover.Save(Path.Combine(dir, "First Light", "folder.jpg"), ImageFormat.Jpeg);
             Form1 form = Library.Form(dir, "Artist", "Album - Artist");
@@ -32,6 +32,8 @@ namespace MusicCollectionPDF.Tests
             Assert.Contains("(Folk)", pdf);
             Assert.Contains("(No Album Art)", pdf);
             Assert.Contains("/Subtype/Image", File.ReadAllText(form.txtReport.Text));
+            // The report file is released, so the report can be made again over it.
+            form.makeReport();
         }
 
         [Fact]
@@ -111,11 +113,12 @@ namespace MusicCollectionPDF.Tests
         }
 
         [Fact]
-        public void ACorruptMp3IsSkipped()
+        public void ACorruptMp3OrFlacIsSkipped()
         {
             string dir = Library.NewFolder();
             Library.Track(dir, "good.mp3", "Ann", "Fine", 1, "Good Song");
             File.WriteAllText(Path.Combine(dir, "bad.mp3"), "not an mp3 at all");
+            File.WriteAllText(Path.Combine(dir, "bad.flac"), "not a flac at all");
             Form1 form = Library.Form(dir, "Album", "Album");
 
             Assert.Equal(new[] { "Ann" }, form.makeReport().Cast<Artist>().Select(a => a.name));
@@ -137,6 +140,17 @@ namespace MusicCollectionPDF.Tests
         {
             Form1 form = Library.Form(Path.Combine(Library.NewFolder(), "gone"), "Album", "Album");
             Assert.Throws<DirectoryNotFoundException>(() => form.makeReport());
+        }
+
+        [Fact]
+        public void AnUnreadableCoverStopsTheReportWithItsError()
+        {
+            string dir = Library.NewFolder();
+            foreach (string album in new[] { "A", "B", "C" })
+                Library.Track(dir, album + "/1.mp3", "Ann", album, 1, "Song");
+            File.WriteAllText(Path.Combine(dir, "C", "folder.jpg"), "not a picture");
+            Form1 form = Library.Form(dir, "Album", "Album");
+            Assert.Contains("folder.jpg", Assert.ThrowsAny<Exception>(() => form.makeReport()).Message);
         }
     }
 }
