@@ -144,11 +144,11 @@ namespace MusicCollectionPDF
 
             if (t.ToString() == "MusicCollectionPDF.Artist")
             {
-                Artist retObj = obj as Artist;
+                Artist artistObj = obj as Artist;
 
-                if (retObj != null)
+                if (artistObj != null)
                 {
-                    if (this.name == retObj.name)
+                    if (this.name == artistObj.name)
                         equals = true;
                 }
                 else

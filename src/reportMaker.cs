@@ -18,7 +18,7 @@ namespace MusicCollectionPDF
     public class reportMaker : System.Windows.Forms.Form
     {
         string sGroupBy = "";
-        ArrayList printedSquareList = new ArrayList();
+        ArrayList printedAlbumList = new ArrayList();
         string sRootDir = "";
         ArrayList existingArtists = new ArrayList();
 
@@ -33,19 +33,19 @@ namespace MusicCollectionPDF
             sRootDir = sDir;
 
             DateTime start = new DateTime();
-            AlbumComparer squareComparer = null;
+            AlbumComparer albumComparer = null;
 
             if (sSort == null || sSort == "") throw (new Exception("Please enter a sort for the CDs"));
-            if (sSort == "Album") squareComparer = new AlbumComparer(AlbumComparer.SortOrder.album);
-            else if (sSort == "Artist") squareComparer = new AlbumComparer(AlbumComparer.SortOrder.artist);
-            else if (sSort == "Artist - Album") squareComparer = new AlbumComparer(AlbumComparer.SortOrder.artist_album);
-            else if (sSort == "Album - Artist") squareComparer = new AlbumComparer(AlbumComparer.SortOrder.album_artist);
-            else if (sSort == "Genre") squareComparer = new AlbumComparer(AlbumComparer.SortOrder.genre);
-            else if (sSort == "Genre - Artist - Album") squareComparer = new AlbumComparer(AlbumComparer.SortOrder.genre_artist_album);
-            else if (sSort == "Genre - Album - Artist") squareComparer = new AlbumComparer(AlbumComparer.SortOrder.genre_album_artist);
-            else if (sSort == "Year") squareComparer = new AlbumComparer(AlbumComparer.SortOrder.year);
-            else if (sSort == "Year - Artist - Album") squareComparer = new AlbumComparer(AlbumComparer.SortOrder.year_artist_album);
-            else if (sSort == "Year - Album - Artist") squareComparer = new AlbumComparer(AlbumComparer.SortOrder.year_album_artist);
+            if (sSort == "Album") albumComparer = new AlbumComparer(AlbumComparer.SortOrder.album);
+            else if (sSort == "Artist") albumComparer = new AlbumComparer(AlbumComparer.SortOrder.artist);
+            else if (sSort == "Artist - Album") albumComparer = new AlbumComparer(AlbumComparer.SortOrder.artist_album);
+            else if (sSort == "Album - Artist") albumComparer = new AlbumComparer(AlbumComparer.SortOrder.album_artist);
+            else if (sSort == "Genre") albumComparer = new AlbumComparer(AlbumComparer.SortOrder.genre);
+            else if (sSort == "Genre - Artist - Album") albumComparer = new AlbumComparer(AlbumComparer.SortOrder.genre_artist_album);
+            else if (sSort == "Genre - Album - Artist") albumComparer = new AlbumComparer(AlbumComparer.SortOrder.genre_album_artist);
+            else if (sSort == "Year") albumComparer = new AlbumComparer(AlbumComparer.SortOrder.year);
+            else if (sSort == "Year - Artist - Album") albumComparer = new AlbumComparer(AlbumComparer.SortOrder.year_artist_album);
+            else if (sSort == "Year - Album - Artist") albumComparer = new AlbumComparer(AlbumComparer.SortOrder.year_album_artist);
             else
                 throw (new Exception("Sort command was not understood: " + sSort));
 
@@ -54,14 +54,14 @@ namespace MusicCollectionPDF
 
             // Albums from an earlier call are cleared, but existingArtists is not, so artist
             // counts keep growing across calls on one instance.
-            printedSquareList.Clear();
-            DirectoryInfo squareDir = new DirectoryInfo(sRootDir);
-            ArrayList list = processDir(squareDir);
+            printedAlbumList.Clear();
+            DirectoryInfo rootDir = new DirectoryInfo(sRootDir);
+            ArrayList list = processDir(rootDir);
 
             for (int i = 0; i < list.Count; i++)
             {
-                FileInfo square = (FileInfo)list[i];
-                makeAlbum(square);
+                FileInfo file = (FileInfo)list[i];
+                makeAlbum(file);
                 int timeFreq = 10;
                 if (list.Count > 150)
                     timeFreq = list.Count / 100;
@@ -76,11 +76,11 @@ namespace MusicCollectionPDF
 
             // Albums are collected in discovery order and sorted once, after every file has been
             // read.
-            printedSquareList.Sort(squareComparer);
+            printedAlbumList.Sort(albumComparer);
 
-            if (printedSquareList.Count > 0)
+            if (printedAlbumList.Count > 0)
             {
-                makeReport(printedSquareList, reportPath);
+                makeReport(printedAlbumList, reportPath);
             }
             return existingArtists;
         }
@@ -174,65 +174,65 @@ namespace MusicCollectionPDF
                 existingArtists.Add(artist);
                 Thread.Sleep(100);
             }
-            bool bSquareAlreadyStored = false;
+            bool bAlbumAlreadyStored = false;
 
 
-            Album square = new Album(sArtist, tagFile.Tag.Album);
+            Album album = new Album(sArtist, tagFile.Tag.Album);
 
             // Grouping by "Album" merges tracks with the same album title regardless of artist.
             // Any other group value needs both album and artist to match. The first match wins,
             // and album titles compare case-sensitively.
-            for (int i = 0; i < printedSquareList.Count; i++)
+            for (int i = 0; i < printedAlbumList.Count; i++)
             {
-                Album oldSquare = (Album)printedSquareList[i];
+                Album oldAlbum = (Album)printedAlbumList[i];
 
                 //if group by album only check to see if album title has already been stored
                 if (sGroupBy == "Album")
-                    bSquareAlreadyStored = square.sAlbum == oldSquare.sAlbum;
+                    bAlbumAlreadyStored = album.sAlbum == oldAlbum.sAlbum;
                 else //check for matches in both album and artist
-                    bSquareAlreadyStored = ((square.sAlbum == oldSquare.sAlbum) && (square.sArtist == oldSquare.sArtist));
+                    bAlbumAlreadyStored = ((album.sAlbum == oldAlbum.sAlbum) && (album.sArtist == oldAlbum.sArtist));
                 
-                if (bSquareAlreadyStored)
+                if (bAlbumAlreadyStored)
                 {
-                    bSquareAlreadyStored = true;
-                    oldSquare.bMultiArtists |= square.sArtist != oldSquare.sArtist;
+                    bAlbumAlreadyStored = true;
+                    oldAlbum.bMultiArtists |= album.sArtist != oldAlbum.sArtist;
                     //if image exists in same dir as music, add it
-                    if (File.Exists(square.rootFolder + @"\folder.jpg"))
-                        square.sImagePath = square.rootFolder + @"\folder.jpg";
+                    if (File.Exists(album.rootFolder + @"\folder.jpg"))
+                        album.sImagePath = album.rootFolder + @"\folder.jpg";
 
                     //add the new track to the album that we've already made
-                    oldSquare.addTrack(new Track((int)tagFile.Tag.Track, sArtist, file.FullName, tagFile.Tag.Title));
+                    oldAlbum.addTrack(new Track((int)tagFile.Tag.Track, sArtist, file.FullName, tagFile.Tag.Title));
                     break;
                 }
             }
 
-            if (bSquareAlreadyStored == false)
+            if (bAlbumAlreadyStored == false)
             {
                 // Folder, year, genre and cover come only from the first track found for an album.
-                square.rootFolder = file.DirectoryName;
-                square.Year = Convert.ToString(tagFile.Tag.Year);
-                square.Genre = sGenre;
+                album.rootFolder = file.DirectoryName;
+                album.Year = Convert.ToString(tagFile.Tag.Year);
+                album.Genre = sGenre;
 
                 // Cover art is only looked for as folder.jpg beside that first track.
-                if (File.Exists(square.rootFolder + @"\folder.jpg"))
-                    square.sImagePath = square.rootFolder + @"\folder.jpg";
+                if (File.Exists(album.rootFolder + @"\folder.jpg"))
+                    album.sImagePath = album.rootFolder + @"\folder.jpg";
 
                 // The tag's track number is cast to int; an untagged track gets 0.
-                square.addTrack(new Track((int)tagFile.Tag.Track, sArtist, file.FullName, tagFile.Tag.Title));
+                album.addTrack(new Track((int)tagFile.Tag.Track, sArtist, file.FullName, tagFile.Tag.Title));
 
-                printedSquareList.Add(square);
+                printedAlbumList.Add(album);
             }
         }
         private ArrayList processDir(DirectoryInfo dir)
         {
             Console.WriteLine("Processing DIR = " + dir);
-            ArrayList squareList = new ArrayList();
+            ArrayList musicFileList = new ArrayList();
             FileInfo[] fileList = dir.GetFiles();
             foreach (FileInfo curFile in fileList)
             {
                 if (curFile.Extension.ToLower() == ".mp3" || curFile.Extension.ToLower() == ".flac")
                 {
-                    squareList.Add(curFile);
+                    musicFileList.Add(curFile);
                 }
             }
 
@@ -243,63 +243,63 @@ namespace MusicCollectionPDF
                 ArrayList list = processDir(dirList[i]);
                 for (int j = 0; j < list.Count; j++)
                 {
-                    FileInfo squareList2 = (FileInfo)list[j];
-                    squareList.Add(squareList2);
+                    FileInfo musicFile = (FileInfo)list[j];
+                    musicFileList.Add(musicFile);
                 }
             }
-            return squareList;
+            return musicFileList;
         }
 
         //make report
         private void makeReport(ArrayList albums, string reportPath)
         {
             // Letter page with 18pt (quarter-inch) margins on every side.
-            Document squareReport = new Document(PageSize.Letter, 18f, 18f, 18f, 18f);
+            Document report = new Document(PageSize.Letter, 18f, 18f, 18f, 18f);
             FileStream fs = null;
             try
             {
                 // FileMode.Create overwrites an existing report.
                 fs = new FileStream(reportPath, FileMode.Create);
-                PdfWriter writer = PdfWriter.GetInstance(squareReport, fs);
-                squareReport.Open();
+                PdfWriter writer = PdfWriter.GetInstance(report, fs);
+                report.Open();
 
                 // Passing true appends the page number after the footer text.
                 HeaderFooter footer = new HeaderFooter(phraseify("Garnetor Digital Library Report - Page: "), true);
                 footer.Border = 0;
-                squareReport.Footer = footer;
+                report.Footer = footer;
                 // Each pass prints two albums side by side in a one-row, two-column table. An odd
                 // last album is padded by CompleteRow.
                 for (int i = 0; i < albums.Count; i = i + 2)
                 {
-                    PdfPTable squareTable = new PdfPTable(2);
-                    squareTable.WidthPercentage = 100;
-                    squareTable.DefaultCell.Padding = 2;
+                    PdfPTable rowTable = new PdfPTable(2);
+                    rowTable.WidthPercentage = 100;
+                    rowTable.DefaultCell.Padding = 2;
                     if (i < albums.Count)
                     {
-                        Album square1 = (Album)albums[i];
-                        square1.sortTracks();
+                        Album album1 = (Album)albums[i];
+                        album1.sortTracks();
 
-                        PdfPTable childTable1 = makeChildTable(square1);
+                        PdfPTable childTable1 = makeChildTable(album1);
                         PdfPCell childCell1 = new PdfPCell();
                         childCell1.AddElement(childTable1);
 
-                        squareTable.AddCell(childCell1);
+                        rowTable.AddCell(childCell1);
                     }
                     if (i + 1 < albums.Count)
                     {
-                        Album square2 = (Album)albums[i + 1];
-                        square2.sortTracks();
+                        Album album2 = (Album)albums[i + 1];
+                        album2.sortTracks();
 
-                        PdfPTable childTable2 = makeChildTable(square2);
+                        PdfPTable childTable2 = makeChildTable(album2);
                         PdfPCell childCell2 = new PdfPCell();
                         childCell2.AddElement(childTable2);
 
-                        squareTable.AddCell(childCell2);
+                        rowTable.AddCell(childCell2);
                     }
                     else
-                        squareTable.CompleteRow();
+                        rowTable.CompleteRow();
 
-                    squareReport.Add(squareTable);
+                    report.Add(rowTable);
                 }
 
             }
@@ -311,7 +311,7 @@ namespace MusicCollectionPDF
             }
             finally
             {
-                squareReport.Close();
+                report.Close();
                 // Closing the document leaves its file open, so the file is released here.
                 if (fs != null)
                     fs.Close();
@@ -375,12 +375,12 @@ namespace MusicCollectionPDF
             propTable.AddCell(phraseify("Genre:", 9));
             propTable.AddCell(phraseify(a.Genre, 9));
 
-            PdfPTable squareChild = new PdfPTable(2);
+            PdfPTable detailTable = new PdfPTable(2);
             float[] detailTblW = new float[2];
             detailTblW[0] = 40f; detailTblW[1] = 60f;
-            squareChild.SetWidths(detailTblW);
-            squareChild.DefaultCell.Padding = 2;
-            squareChild.DefaultCell.BorderWidth = 0;
+            detailTable.SetWidths(detailTblW);
+            detailTable.DefaultCell.Padding = 2;
+            detailTable.DefaultCell.BorderWidth = 0;
 
             if (a.sImagePath == "")
             {
@@ -389,7 +389,7 @@ namespace MusicCollectionPDF
                 noImageCell.MinimumHeight = 100f;
                 // Alignment 1 centres the content.
                 noImageCell.HorizontalAlignment = 1;
-                squareChild.AddCell(noImageCell);
+                detailTable.AddCell(noImageCell);
             }
             else
             {
@@ -400,10 +400,10 @@ namespace MusicCollectionPDF
                 PdfPCell cellImage = new PdfPCell(img);
                 cellImage.HorizontalAlignment = 1;
                 cellImage.BorderWidth = 0;
-                squareChild.AddCell(cellImage);
+                detailTable.AddCell(cellImage);
             }
 
-            squareChild.AddCell(propTable);
+            detailTable.AddCell(propTable);
 
             PdfPTable allChild = new PdfPTable(1);
             allChild.DefaultCell.Padding = 2;
@@ -411,7 +411,7 @@ namespace MusicCollectionPDF
             // Keeps an album's header and track list together on one page where they fit.
             allChild.KeepTogether = true;
             allChild.WidthPercentage = 100;
-            allChild.AddCell(squareChild);
+            allChild.AddCell(detailTable);
             allChild.AddCell(contentTable);
             return allChild;
         }
