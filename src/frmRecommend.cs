@@ -232,8 +232,8 @@ namespace MusicCollectionPDF
             tbLayout.Margin = new Padding(0);
 
             tbLayout.Name = "tbLayout";
-            tbLayout.BackColor = System.Drawing.SystemColors.ActiveBorder; ;
-            tbLayout.BackgroundImageLayout = ImageLayout.None; ;
+            tbLayout.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            tbLayout.BackgroundImageLayout = ImageLayout.None;
             tbLayout.Size = new System.Drawing.Size(500, 600); 
             tbLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             tbLayout.RowStyles.Add(new RowStyle());

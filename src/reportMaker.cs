@@ -154,8 +154,7 @@ namespace MusicCollectionPDF
             // Matches ignore case. A hit raises hitCount and keeps the artist at the same index.
             for (int i = 0; i < existingArtists.Count; i++)
             {
-                Artist a = new Artist();
-                a = (Artist)existingArtists[i];
+                Artist a = (Artist)existingArtists[i];
 
                 // Multiple performers count as one joined name, so "A, B" is counted apart from
                 // "A".
@@ -194,7 +193,6 @@ namespace MusicCollectionPDF
                 
                 if (bAlbumAlreadyStored)
                 {
-                    bAlbumAlreadyStored = true;
                     oldAlbum.bMultiArtists |= album.sArtist != oldAlbum.sArtist;
                     //if image exists in same dir as music, add it
                     if (File.Exists(album.rootFolder + @"\folder.jpg"))
@@ -260,7 +258,7 @@ namespace MusicCollectionPDF
             {
                 // FileMode.Create overwrites an existing report.
                 fs = new FileStream(reportPath, FileMode.Create);
-                PdfWriter writer = PdfWriter.GetInstance(report, fs);
+                PdfWriter.GetInstance(report, fs);
                 report.Open();
 
                 // Passing true appends the page number after the footer text.
@@ -328,11 +326,10 @@ namespace MusicCollectionPDF
             contentTable.DefaultCell.BorderWidth = 0;
             contentTable.KeepTogether = false;
 
-            foreach (Track track in a.tracks)
+            foreach (Track t in a.tracks)
             {
-                Track t = track;
                 PdfPCell trackIndexCell = new PdfPCell(phraseify("#" + t.iNo));
-                Phrase phrase = new Phrase();
+                Phrase phrase;
                 // Multi-artist albums show each track's own artist after the title.
                 if (a.bMultiArtists)
                     phrase = phraseify(t.Title + " - " + t.sArtist);
@@ -422,8 +419,7 @@ namespace MusicCollectionPDF
         }
         private Phrase phraseify(string text, int iFont)
         {
-            Phrase phrase = new Phrase(text, FontFactory.GetFont("Helvetica", iFont));
-            return phrase;
+            return new Phrase(text, FontFactory.GetFont("Helvetica", iFont));
         }
     }
 }
