@@ -384,8 +384,7 @@ namespace MusicCollectionPDF
                 PdfPCell noImageCell = new PdfPCell(phraseify("No Album Art", 15));
                 noImageCell.BorderWidth = 0;
                 noImageCell.MinimumHeight = 100f;
-                // Alignment 1 centres the content.
-                noImageCell.HorizontalAlignment = 1;
+                noImageCell.HorizontalAlignment = Element.ALIGN_CENTER;
                 detailTable.AddCell(noImageCell);
             }
             else
@@ -395,7 +394,7 @@ namespace MusicCollectionPDF
                 // 500x500 image becomes 100x100.
                 img.ScaleToFit(1000f, 100f);
                 PdfPCell cellImage = new PdfPCell(img);
-                cellImage.HorizontalAlignment = 1;
+                cellImage.HorizontalAlignment = Element.ALIGN_CENTER;
                 cellImage.BorderWidth = 0;
                 detailTable.AddCell(cellImage);
             }
