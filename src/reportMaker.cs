@@ -32,7 +32,6 @@ namespace MusicCollectionPDF
             sGroupBy = sGroup.Trim();
             sRootDir = sDir;
 
-            DateTime start = new DateTime();
             AlbumComparer albumComparer = null;
 
             if (sSort == null || sSort == "") throw (new Exception("Please enter a sort for the CDs"));
@@ -62,16 +61,6 @@ namespace MusicCollectionPDF
             {
                 FileInfo file = (FileInfo)list[i];
                 makeAlbum(file);
-                int timeFreq = 10;
-                if (list.Count > 150)
-                    timeFreq = list.Count / 100;
-
-                if (i % timeFreq == 1)
-                {
-                    TimeSpan timeSpent = System.DateTime.Now.Subtract(start);
-                    double secSpent = timeSpent.TotalSeconds;
-                    double secRemaining = (list.Count / i);
-                }
             }
 
             // Albums are collected in discovery order and sorted once, after every file has been
