@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Drawing;
 using System.Text;
-using System.Net;
 using System.Windows.Forms;
 using System.Web;
 using System.Diagnostics;
